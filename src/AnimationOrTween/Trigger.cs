@@ -1,0 +1,27 @@
+namespace AnimationOrTween
+{
+	/// <summary>
+	/// Different methods of activating a tween.
+	/// </summary>
+
+	public enum Trigger
+	{
+		/// <summary>
+		/// The True and False forms fire only on that state of the event.
+		/// </summary>
+		OnClick = 0,
+		OnHover = 1,
+		OnPress = 2,
+		OnHoverTrue = 3,
+		OnHoverFalse = 4,
+		OnPressTrue = 5,
+		OnPressFalse = 6,
+		OnActivate = 7,
+		OnActivateTrue = 8,
+		OnActivateFalse = 9,
+		OnDoubleClick = 10,
+		OnSelect = 11,
+		OnSelectTrue = 12,
+		OnSelectFalse = 13,
+	}
+}

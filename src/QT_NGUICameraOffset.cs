@@ -21,5 +21,6 @@ public class QT_NGUICameraOffset : MonoBehaviour {
 	/// </summary>
 	void OnSliderChange(float offsetval){
 		float change = offsetval  * offset;
+		transform.position = origin + Vector3.right * change;
 	}
 }

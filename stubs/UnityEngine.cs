@@ -10,8 +10,8 @@ using System.Reflection;
 
 #pragma warning disable CS0660, CS0661
 namespace UnityEngine {
-	public enum HideFlags { None, HideAndDontSave = 61 }
-	public enum Space { World, Self }
+	public enum HideFlags { HideAndDontSave }
+	public enum Space { World }
 	public enum RuntimePlatform { LinuxPlayer, OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android }
 	public class ExecuteInEditMode : Attribute {}
 	public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) {} }
@@ -143,7 +143,7 @@ namespace UnityEngine {
 		public Vector3 position, eulerAngles;
 		public Transform parent;
 
-		public void Translate(Vector3 translation, Space relativeTo) => position = position + translation; // Space.World only
+		public void Translate(Vector3 translation, Space relativeTo) => position = position + translation; // the scripts move in world space only
 		public void Translate(float x, float y, float z, Space relativeTo) => Translate(new Vector3(x, y, z), relativeTo);
 		public void LookAt(Transform target) => LookAt(target.position);
 

@@ -20,8 +20,8 @@ public class QT_NGUIFarClipControl : MonoBehaviour {
 		
 	float clip = slidervalue*max;
 
-		if(clip<50)
-		clip = 50;
+		if(clip<min)
+		clip = min;
 	
 		camera.farClipPlane = clip;
 		// The fog ends at 75% and starts at 5% of the far clip, so a clip of 1000 gives fog from

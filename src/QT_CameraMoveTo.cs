@@ -29,7 +29,7 @@ public class QT_CameraMoveTo : MonoBehaviour {
          else
          {
              // Mode B climbs ydistance*time and moves time along z each frame.
-             transform.Translate(0,ydistance*time,(1.0f)*time, Space.World);
+             transform.Translate(0,ydistance*time,time, Space.World);
              if(transform.position.z>=distance)
              {
                  transform.position=starting;

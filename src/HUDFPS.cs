@@ -27,8 +27,7 @@ public class HUDFPS : MonoBehaviour  {
         if( timeleft <= 0.0 )
         {
             float fps = accum/frames;
-            string format = System.String.Format("{0:F2} FPS",fps);
-            uilabel.text = format;
+            uilabel.text = System.String.Format("{0:F2} FPS",fps);
             timeleft = updateInterval;
             accum = 0.0F;
             frames = 0;
